@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class EnemyController : MonoBehaviour
+{
+    private float playerSpeed = 10.0f;
+
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        // This moves toward negative z at 10 units per second, whatever the frame rate.
+        transform.position += new Vector3(0, 0, -playerSpeed * Time.deltaTime);
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class goalScript : MonoBehaviour
+{
+    private float playerSpeed = 5.0f;
+
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        // This is half the enemy speed, 5 units per second toward negative z.
+        transform.position += new Vector3(0, 0, -playerSpeed * Time.deltaTime);
+    }
+}
