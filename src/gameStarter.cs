@@ -11,8 +11,8 @@ public class GameStarter : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Holding Space loads Main on every frame that it stays held.
-        if (Input.GetKey(KeyCode.Space))
+        // Only the press counts, so a Space still held from the result screen does not skip the title.
+        if (Input.GetKeyDown(KeyCode.Space))
         {
             SceneManager.LoadScene("Main");
         }

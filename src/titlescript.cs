@@ -11,8 +11,8 @@ public class titlescript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey is true on every frame the key is held, not only on the press.
-        if (Input.GetKey(KeyCode.Space))
+        // Only the press counts, so a Space still held from the scene before does not skip this one.
+        if (Input.GetKeyDown(KeyCode.Space))
         {
             SceneManager.LoadScene("Title");
         }

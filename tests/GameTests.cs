@@ -36,13 +36,13 @@ public class GameTests
     static string[] Loads(string[] lines) => lines.Where(line => line.StartsWith("scene loaded")).ToArray();
 
     [Fact]
-    public void SceneKeysLoadTheirSceneOnlyWhileTheKeyIsHeld()
+    public void SceneKeysLoadTheirScene()
     {
-        // A held key loads on every frame.
-        var main = new[] { Still, "scene loaded: Main", "scene loaded: Main", Still };
-        Assert.Equal(main, Play("GameStarter", "1", "2 space"));
-        Assert.Equal(main, Play("ReStartScript", "1 space", "2 r"));
-        Assert.Equal(new[] { Still, "scene loaded: Title", "scene loaded: Title", Still }, Play("titlescript", "1 r", "2 space"));
+        // Space loads on the press alone, so a Space still held into the next scene loads nothing more;
+        // a held R loads on every frame.
+        Assert.Equal(new[] { Still, "scene loaded: Main", Still }, Play("GameStarter", "1", "2 space"));
+        Assert.Equal(new[] { Still, "scene loaded: Title", Still }, Play("titlescript", "1 r", "2 space"));
+        Assert.Equal(new[] { Still, "scene loaded: Main", "scene loaded: Main", Still }, Play("ReStartScript", "1 space", "2 r"));
     }
 
     [Fact]
