@@ -33,6 +33,7 @@ public class PlayerController2 : MonoBehaviour
         // speed shrinks as the player nears it.
         var ratio = (((Lane*1f) - transform.position.x)/1);
         moveDir.x = ratio * speedX;
+        if (controller.isGrounded) moveDir.y = 0;
         moveDir.y -= 9.8f * Time.deltaTime;
         // Forward speed ramps up by acceleratorZ per second and stays between 0 and speedZ.
         moveDir.z = Mathf.Clamp(moveDir.z + acceleratorZ * Time.deltaTime, 0, speedZ);

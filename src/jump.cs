@@ -15,6 +15,7 @@ public class Jump : MonoBehaviour
         // 接地判定
         if (controller.isGrounded)
         {
+            moveDirection.y = 0;
             if (Input.GetKeyDown(KeyCode.Space))
             {
                 // With gravity at 50, a jump speed of 40 peaks after 0.8 s at 16 units.

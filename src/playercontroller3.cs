@@ -28,6 +28,7 @@ public class playercontroller3 : MonoBehaviour
         if (Input.GetKeyDown("right") && Lane < 3) Lane += 3;
         var ratio = (((Lane * 1f) - transform.position.x) / 1);
         moveDir.x = ratio * speedX;
+        if (controller.isGrounded) moveDir.y = 0;
         moveDir.y -= 9.8f * Time.deltaTime;
     }
     void Jump()
