@@ -31,7 +31,7 @@ public class EnemyGenerator : MonoBehaviour
         // the interval is dropped.
         if (time >= interval)
         {
-            GameObject toge = Instantiate(togePrefab) as GameObject;
+            GameObject toge = Instantiate(togePrefab);
             toge.transform.position = GetRandomPosition();
             time = 0.0f;
             interval = GetRandomTime();
