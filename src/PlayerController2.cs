@@ -29,10 +29,9 @@ public class PlayerController2 : MonoBehaviour
         if (Input.GetKeyDown("left") && Lane > -2) Lane--;
         if (Input.GetKeyDown("right") && Lane < 2) Lane++;
 
-        // Lane doubles as the target x position; e.g. Lane 2 at x 0.5 gives ratio 1.5, so sideways
+        // Lane doubles as the target x position; e.g. Lane 2 at x 0.5 gives 1.5 times speedX, so sideways
         // speed shrinks as the player nears it.
-        var ratio = (((Lane*1f) - transform.position.x)/1);
-        moveDir.x = ratio * speedX;
+        moveDir.x = (Lane - transform.position.x) * speedX;
         if (controller.isGrounded) moveDir.y = 0;
         moveDir.y -= 9.8f * Time.deltaTime;
         // Forward speed ramps up by acceleratorZ per second and stays between 0 and speedZ.

@@ -26,8 +26,7 @@ public class playercontroller3 : MonoBehaviour
         // Lane moves in steps of 3, so it only holds -3, 0 or 3, which is also the target x.
         if (Input.GetKeyDown("left") && Lane > -3) Lane -= 3;
         if (Input.GetKeyDown("right") && Lane < 3) Lane += 3;
-        var ratio = (((Lane * 1f) - transform.position.x) / 1);
-        moveDir.x = ratio * speedX;
+        moveDir.x = (Lane - transform.position.x) * speedX;
         if (controller.isGrounded) moveDir.y = 0;
         moveDir.y -= 9.8f * Time.deltaTime;
     }
