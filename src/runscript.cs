@@ -7,7 +7,7 @@ public class runscript : MonoBehaviour
     // 管理した子オブジェクトの数
     int o_max;
     //切り替える
-    GameObject[] childObjrct;
+    GameObject[] childObjects;
     float interval = 0.15f;
     float timer;
     //時間を計測
@@ -17,19 +17,19 @@ public class runscript : MonoBehaviour
         // At least one child is needed, because index 0 is shown at the end of Start.
         o_max = transform.childCount;
         //child配列のサイズを変更
-        childObjrct = new GameObject[o_max];
+        childObjects = new GameObject[o_max];
         for (int i = 0;i < o_max;i++)
         {
             //切り替える子オブジェクトを格納
-            childObjrct[i] = transform.GetChild(i).gameObject;
+            childObjects[i] = transform.GetChild(i).gameObject;
         }
-        foreach (GameObject g in childObjrct)
+        foreach (GameObject g in childObjects)
         {
             //画像を非表示にする
             g.SetActive(false);
         }
         //戦闘の画像を表示する
-        childObjrct[index].SetActive(true);
+        childObjects[index].SetActive(true);
     }
     void Update()
     {
@@ -39,7 +39,7 @@ public class runscript : MonoBehaviour
             // At most one step happens per frame, and time past 0.15 s is dropped.
             timer = 0;
             //表示してる画像を非表示にする
-            childObjrct[index].SetActive(false);
+            childObjects[index].SetActive(false);
             //indexの数を増やす
             index++;
             //indexが配列数と同じだったらindexに0を代入する
@@ -48,7 +48,7 @@ public class runscript : MonoBehaviour
                 index = 0;
             }
             //indexの数と同じ配列を表示する
-            childObjrct[index].SetActive(true);
+            childObjects[index].SetActive(true);
         }
         //onTimeがtrueの場合に計測する
         if (onTime == true)
