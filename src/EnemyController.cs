@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class EnemyController : MonoBehaviour
 {
-    private float playerSpeed = 10.0f;
+    private float speed = 10.0f;
 
     void Start()
     {
@@ -12,6 +12,6 @@ public class EnemyController : MonoBehaviour
     void Update()
     {
         // This moves toward negative z at 10 units per second, whatever the frame rate.
-        transform.position += new Vector3(0, 0, -playerSpeed * Time.deltaTime);
+        transform.position += new Vector3(0, 0, -speed * Time.deltaTime);
     }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class goalScript : MonoBehaviour
 {
-    private float playerSpeed = 5.0f;
+    private float speed = 5.0f;
 
     void Start()
     {
@@ -12,6 +12,6 @@ public class goalScript : MonoBehaviour
     void Update()
     {
         // This is half the enemy speed, 5 units per second toward negative z.
-        transform.position += new Vector3(0, 0, -playerSpeed * Time.deltaTime);
+        transform.position += new Vector3(0, 0, -speed * Time.deltaTime);
     }
 }
